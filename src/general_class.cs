@@ -114,6 +114,8 @@ namespace progressTest
         {
             if (Regex.IsMatch(filepath, @"^(?:[a-zA-Z]:\\)(?:[^\/|<>?*:""]*\\)*[^\/|<>?*:""]*$")) 
                 return true;
+            else if (Path.DirectorySeparatorChar == '/' && Regex.IsMatch(filepath, @"^/(?:[^\/|<>?*:""]*/)*[^\/|<>?*:""]*$"))
+                return true;
             else 
                 return false;
         }
