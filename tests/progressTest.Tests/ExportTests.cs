@@ -22,7 +22,6 @@ namespace progressTest.Tests
             Ui.Answer(Ui.SaveAs(file + ".txt"));
             Ui.Call(form, "导出所有内容ToolStripMenuItem1_Click");
             Assert.Equal(new[] { "选择 1", "选择 2" }, File.ReadAllLines(file + ".txt", Encoding.UTF8));
-            form.Dispose();
         }
 
         [Fact]
@@ -37,7 +36,6 @@ namespace progressTest.Tests
             Ui.Call(form, "导出所有内容ToolStripMenuItem_Click");
 
             Assert.Equal("keep", File.ReadAllText(file));
-            form.Dispose();
         }
 
         [Fact]

@@ -20,7 +20,6 @@ namespace progressTest.Tests
             Assert.Equal(new[] { "a.sql", "b.sql" }, Ui.Column(files, 1));
             Assert.Equal(new[] { Path.Combine(folder, "a.sql"), Path.Combine(folder, "sub", "b.sql") }, Ui.Column(files, 2));
             Assert.Equal(new[] { "select 1", "select 2", "drop t" }, Ui.Column(Ui.Get<ListView>(form, "listView1"), 1));
-            form.Dispose();
         }
 
         [Fact]
@@ -31,15 +30,16 @@ namespace progressTest.Tests
             ListView lines = Ui.Get<ListView>(form, "listView1");
             Assert.Empty(lines.Items);
 
-            Ui.Call(form, "button3_Click");
-
             string b = Path.Combine(folder, "sub", "b.sql");
             FileInfo info = new FileInfo(b);
+            info.Refresh();
+
+            Ui.Call(form, "button3_Click");
+
             Assert.Equal(new[] { "1", "2", "3" }, Ui.Column(lines, 0));
             Assert.Equal(new[] { "选择 1", "选择 2", "删除" }, Ui.Column(lines, 1));
             Assert.Equal(new[] { "3", "删除", "b.sql", b, info.CreationTime.ToString(), info.LastWriteTime.ToString(), info.LastAccessTime.ToString() },
                          new[] { 0, 1, 2, 3, 4, 5, 6 }.Select(c => lines.Items[2].SubItems[c].Text));
-            form.Dispose();
         }
     }
 }

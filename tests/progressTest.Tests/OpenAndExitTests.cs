@@ -40,7 +40,6 @@ namespace progressTest.Tests
             Ui.Call(form, "linkLabel1_LinkClicked", new LinkLabelLinkClickedEventArgs(null));
             for (int i = 0; i < 100 && (!File.Exists(calls) || File.ReadAllLines(calls).Length < 4); i++) Thread.Sleep(100);
             Environment.SetEnvironmentVariable("PATH", path);
-            form.Dispose();
 
             string nested = Path.Combine(folder, "nested");
             Assert.Equal(new[] { "IEXPLORE.EXE http://tool-author.example", "explorer.exe " + folder, "explorer.exe " + nested, "explorer.exe " + nested },
@@ -62,19 +61,21 @@ namespace progressTest.Tests
             File.WriteAllText(Path.Combine(folder, "a.sql"), "back");
             Ui.Call(form, "button3_Click");
             Assert.Equal(new[] { "back" }, Ui.Column(Ui.Get<ListView>(form, "listView1"), 1));
-            form.Dispose();
         }
 
         [Fact]
         public void TheExitButtonEndsTheProgram()
         {
+            Ui.DisposeOpened();
             File.WriteAllText(Ui.IniPath, Ui.Settings.Replace("SQL文件内容查询工具", "ExitTest"));
             Process program = Process.Start(new ProcessStartInfo("mono", "progressTest.exe") { WorkingDirectory = Application.StartupPath, UseShellExecute = false });
 
             //焦点在“选择”上，Tab 移到“退出程序”，空格按下
             Run("xdotool", "search --sync --name ^ExitTest$ windowfocus --sync sleep 1 key Tab sleep 0.5 key space");
 
-            Assert.True(program.WaitForExit(10000));
+            bool ended = program.WaitForExit(10000);
+            if (!ended) program.Kill();
+            Assert.True(ended);
             Assert.Equal(0, program.ExitCode);
         }
     }

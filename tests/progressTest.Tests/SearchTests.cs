@@ -5,7 +5,7 @@ using Xunit;
 
 namespace progressTest.Tests
 {
-    public class SearchTests : IDisposable
+    public class SearchTests
     {
         Form_query_sql form;
 
@@ -15,11 +15,6 @@ namespace progressTest.Tests
             File.SetLastWriteTime(Path.Combine(folder, "orders.sql"), new DateTime(2020, 1, 1, 12, 0, 0));
             File.SetLastAccessTime(Path.Combine(folder, "orders.sql"), new DateTime(2021, 6, 1, 12, 0, 0));
             form = Ui.Load(folder);
-        }
-
-        public void Dispose()
-        {
-            form.Dispose();
         }
 
         string[] Search(string keyword, string scope = "详细内容", string time = "不设时间", DateTime from = default(DateTime), DateTime to = default(DateTime), bool timeOnly = false)

@@ -20,7 +20,6 @@ namespace progressTest.Tests
             Ui.Call(form, "textBox3_KeyDown", new KeyEventArgs(Keys.Enter));
             Ui.Get<ListView>(form, "listView3").Items[1].Selected = true;
             Assert.Equal(new[] { 0 }, lines.SelectedIndices.Cast<int>());
-            form.Dispose();
         }
 
         [Fact]
@@ -52,7 +51,6 @@ namespace progressTest.Tests
                 Ui.Call(form, menu.handler);
                 Assert.Equal(menu.copied, Clipboard.GetText());
             }
-            form.Dispose();
         }
 
         [Fact]
@@ -69,7 +67,6 @@ namespace progressTest.Tests
             keyword.Select(0, 11);
             Ui.Call(form, "转为小写ToolStripMenuItem_Click");
             Assert.Equal("select name from t", keyword.Text);
-            form.Dispose();
         }
     }
 }

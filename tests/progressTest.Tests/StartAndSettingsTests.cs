@@ -26,7 +26,6 @@ namespace progressTest.Tests
             Assert.Equal("写入时间", Ui.Get<ComboBox>(form, "comboBox2").Text);
             Assert.True(Ui.Get<DateTimePicker>(form, "dateTimePicker1").Enabled);
             Assert.True(Ui.Get<CheckBox>(form, "cb_retrieval").Checked);
-            form.Dispose();
         }
 
         [Fact]
@@ -48,7 +47,6 @@ namespace progressTest.Tests
             Ui.Get<TextBox>(form, "textBox2").Text = "";
             Assert.Equal("sql", Ui.Get<TextBox>(form, "textBox2").Text);
             Assert.Equal("sql", Saved("suffix"));
-            form.Dispose();
         }
 
         [Fact]
@@ -60,7 +58,6 @@ namespace progressTest.Tests
 
             Assert.False(Ui.Get<CheckBox>(form, "cb_retrieval").Checked);
             Assert.Equal("0", Saved("retrieval"));
-            form.Dispose();
         }
     }
 }

@@ -17,11 +17,22 @@ namespace progressTest.Tests
 
         public static string IniPath { get { return Path.Combine(Application.StartupPath, "Configuration.ini"); } }
 
+        static List<Form> opened = new List<Form>();
+
+        //关闭之前的测试打开的窗口（包括失败的测试留下的）
+        public static void DisposeOpened()
+        {
+            opened.ForEach(f => f.Dispose());
+            opened.Clear();
+        }
+
         //写入配置文件后打开主窗口（触发 Load）
         public static Form_query_sql Open(string settings = Settings)
         {
+            DisposeOpened();
             File.WriteAllText(IniPath, settings);
             Form_query_sql form = new Form_query_sql();
+            opened.Add(form);
             form.Show();
             return form;
         }
