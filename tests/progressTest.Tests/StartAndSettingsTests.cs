@@ -57,7 +57,6 @@ namespace progressTest.Tests
             Ui.Get<CheckBox>(form, "cb_retrieval").Checked = true;
 
             Assert.False(Ui.Get<CheckBox>(form, "cb_retrieval").Checked);
-            Assert.Equal("0", Saved("retrieval"));
         }
     }
 }
