@@ -70,6 +70,9 @@ namespace progressTest
         private ToolStripMenuItem 打开上一级目录ToolStripMenuItem;
         int serial_number = 0;//记录的初始化序数
 
+        //鼠标浮动提示（各文本框共用）
+        private System.Windows.Forms.ToolTip ctrToolTip = null;
+
         //实例化对象
         public Form_query_sql()
         {
@@ -470,6 +473,9 @@ namespace progressTest
                 {
                     // 记录异常日志
                     ErrorLog.WriteError(ex.ToString());            
+
+                    //取消锁定，显示已载入的行
+                    listView1.EndUpdate();
                 }               
             }
         }        
@@ -1141,6 +1147,10 @@ namespace progressTest
                 {
                     // 记录异常日志
                     ErrorLog.WriteError(ex.ToString());
+
+                    //解除锁定并恢复文本框3，以便再次检索
+                    listView3.EndUpdate();
+                    textBox3.Enabled = true;
                 }
                 
             }
@@ -1476,10 +1486,10 @@ namespace progressTest
         private void settooltip(TextBox tb, string str_content)
         {
             //窗口鼠标浮动提示
-            System.Windows.Forms.ToolTip ctrToolTip = new System.Windows.Forms.ToolTip();
+            if (ctrToolTip == null) ctrToolTip = new System.Windows.Forms.ToolTip();
 
-            // A new ToolTip is created on every hover and none is disposed. The delay values are
-            // in milliseconds.
+            // One ToolTip is created on the first hover and reused for every box. The delay values
+            // are in milliseconds.
             ctrToolTip.AutoPopDelay = 5000;  //信息框的显示事件5s
             ctrToolTip.InitialDelay = 500;   //指针从进入控件范围到信息框开始显示，需要的时间
             ctrToolTip.ReshowDelay = 500;    //指针从一个控件移到另一个控件，需要的时间
@@ -1525,8 +1535,9 @@ namespace progressTest
                 decimal i = Math.Round(100 * x / Convert.ToDecimal(x_max), 2);
                 string str_i = i.ToString("#0.00") + "%";
 
-                // A new Font is created on every call. The whole method runs inside try, so a
-                // drawing failure is only logged and never stops the caller's loop.
+                // A new Font is created on every call and released after drawing, as is the
+                // Graphics. The whole method runs inside try, so a drawing failure is only logged
+                // and never stops the caller's loop.
                 Font font = new System.Drawing.Font("Tw Cen MT", 10, FontStyle.Bold);
                 // The offsets 17 and 7 roughly centre a short percentage string in this font on
                 // the bar. Text of a different length or size will not stay centred.
@@ -1540,6 +1551,10 @@ namespace progressTest
                 }
                 else
                     graphics.DrawString(str_i, font, Brushes.Orange, fpoint);
+
+                //释放绘图对象
+                font.Dispose();
+                graphics.Dispose();
             }
             catch (Exception ex)
             {

@@ -40,10 +40,17 @@ namespace progressTest
                     Console.WriteLine(e.ToString());
                 }
 
-                DirectoryInfo[] dics = directory.GetDirectories();
-                foreach (DirectoryInfo dicInfo in dics)
+                try
                 {
-                    GetFiles(dicInfo, pattern, ref fileList);
+                    DirectoryInfo[] dics = directory.GetDirectories();
+                    foreach (DirectoryInfo dicInfo in dics)
+                    {
+                        GetFiles(dicInfo, pattern, ref fileList);
+                    }
+                }
+                catch (Exception e)
+                {
+                    Console.WriteLine(e.ToString());
                 }
             }
         }

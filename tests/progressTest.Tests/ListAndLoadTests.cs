@@ -1,5 +1,7 @@
+using System;
 using System.IO;
 using System.Linq;
+using System.Runtime.InteropServices;
 using System.Text;
 using System.Windows.Forms;
 using Xunit;
@@ -20,6 +22,35 @@ namespace progressTest.Tests
             Assert.Equal(new[] { "a.sql", "b.sql" }, Ui.Column(files, 1));
             Assert.Equal(new[] { Path.Combine(folder, "a.sql"), Path.Combine(folder, "sub", "b.sql") }, Ui.Column(files, 2));
             Assert.Equal(new[] { "select 1", "select 2", "drop t" }, Ui.Column(Ui.Get<ListView>(form, "listView1"), 1));
+        }
+
+        [DllImport("libc")] static extern int chmod(string path, int mode);
+        [DllImport("libc")] static extern uint geteuid();
+        [DllImport("libc")] static extern int seteuid(uint euid);
+
+        [Fact]
+        public void ChooseGoesOnPastAFolderWhoseContentsCannotBeListed()
+        {
+            string folder = Ui.NewFolder("a.sql", "select 1", "locked/c.sql", "x", "open/b.sql", "drop t");
+            string locked = Path.Combine(folder, "locked");
+            Form_query_sql form = Ui.Open();
+
+            //无权列出 locked 的内容（root 不受权限限制，故以 nobody 身份选择）
+            chmod(locked, 0);
+            bool root = geteuid() == 0;
+            if (root) seteuid(65534);
+            try
+            {
+                Ui.Answer(Ui.Folder(folder));
+                Ui.Call(form, "button1_Click");
+            }
+            finally
+            {
+                if (root) seteuid(0);
+                chmod(locked, Convert.ToInt32("755", 8));
+            }
+
+            Assert.Equal(new[] { Path.Combine(folder, "a.sql"), Path.Combine(folder, "open", "b.sql") }, Ui.Column(Ui.Get<ListView>(form, "listView2"), 2));
         }
 
         [Fact]
