@@ -667,11 +667,11 @@ namespace progressTest
                         listView3.Columns["filelastwritetime"].Width = -2;
                         listView3.Columns["filelastaccesstime"].Width = -2;
 
-                        //queue_contents内容填充listview3中
+                        //q_contents内容填充listview3中
                         query_contents[] qcs = q_contents.ToArray();
                         for (int i = 0; i < qcs.Length; i++)
                         {
-                            query_contents foldername = qcs[i];
+                            query_contents q_content = qcs[i];
 
                             //处理消息，保持界面响应
                             System.Windows.Forms.Application.DoEvents();
@@ -689,18 +689,18 @@ namespace progressTest
                                 // String.IndexOf(string) is case-sensitive and uses the current
                                 // culture. This is why the upper/lower case menu on the search box
                                 // is offered.
-                                if (foldername.Filecontent.IndexOf(filterResult) != -1)
+                                if (q_content.Filecontent.IndexOf(filterResult) != -1)
                                 {
                                     serial_number++;
 
                                     //赋值
                                     lvi.Text = serial_number.ToString();
-                                    lvi.SubItems.Add(foldername.Filecontent);
-                                    lvi.SubItems.Add(foldername.Filename);
-                                    lvi.SubItems.Add(foldername.Filepath);
-                                    lvi.SubItems.Add(foldername.FileCreationtime);
-                                    lvi.SubItems.Add(foldername.FileLastwritetime);
-                                    lvi.SubItems.Add(foldername.FileLastaccesstime);
+                                    lvi.SubItems.Add(q_content.Filecontent);
+                                    lvi.SubItems.Add(q_content.Filename);
+                                    lvi.SubItems.Add(q_content.Filepath);
+                                    lvi.SubItems.Add(q_content.FileCreationtime);
+                                    lvi.SubItems.Add(q_content.FileLastwritetime);
+                                    lvi.SubItems.Add(q_content.FileLastaccesstime);
 
                                     //添加至列表控件
                                     this.listView3.Items.Add(lvi);
@@ -708,18 +708,18 @@ namespace progressTest
                             }
                             else if (selecttime == "不设时间" && selectitem == "文件名称") //文件名称
                             {
-                                if (foldername.Filename.IndexOf(filterResult) != -1)
+                                if (q_content.Filename.IndexOf(filterResult) != -1)
                                 {
                                     serial_number++;
 
                                     //赋值
                                     lvi.Text = serial_number.ToString();
-                                    lvi.SubItems.Add(foldername.Filecontent);
-                                    lvi.SubItems.Add(foldername.Filename);
-                                    lvi.SubItems.Add(foldername.Filepath);
-                                    lvi.SubItems.Add(foldername.FileCreationtime);
-                                    lvi.SubItems.Add(foldername.FileLastwritetime);
-                                    lvi.SubItems.Add(foldername.FileLastaccesstime);
+                                    lvi.SubItems.Add(q_content.Filecontent);
+                                    lvi.SubItems.Add(q_content.Filename);
+                                    lvi.SubItems.Add(q_content.Filepath);
+                                    lvi.SubItems.Add(q_content.FileCreationtime);
+                                    lvi.SubItems.Add(q_content.FileLastwritetime);
+                                    lvi.SubItems.Add(q_content.FileLastaccesstime);
 
                                     //添加至列表控件
                                     this.listView3.Items.Add(lvi);
@@ -727,18 +727,18 @@ namespace progressTest
                             }
                             else if (selecttime == "不设时间" && selectitem == "文件路径") //文件路径
                             {
-                                if (foldername.Filepath.IndexOf(filterResult) != -1)
+                                if (q_content.Filepath.IndexOf(filterResult) != -1)
                                 {
                                     serial_number++;
 
                                     //赋值
                                     lvi.Text = serial_number.ToString();
-                                    lvi.SubItems.Add(foldername.Filecontent);
-                                    lvi.SubItems.Add(foldername.Filename);
-                                    lvi.SubItems.Add(foldername.Filepath);
-                                    lvi.SubItems.Add(foldername.FileCreationtime);
-                                    lvi.SubItems.Add(foldername.FileLastwritetime);
-                                    lvi.SubItems.Add(foldername.FileLastaccesstime);
+                                    lvi.SubItems.Add(q_content.Filecontent);
+                                    lvi.SubItems.Add(q_content.Filename);
+                                    lvi.SubItems.Add(q_content.Filepath);
+                                    lvi.SubItems.Add(q_content.FileCreationtime);
+                                    lvi.SubItems.Add(q_content.FileLastwritetime);
+                                    lvi.SubItems.Add(q_content.FileLastaccesstime);
 
                                     //添加至列表控件
                                     this.listView3.Items.Add(lvi);
@@ -749,20 +749,20 @@ namespace progressTest
                                 // For "all content", a line matches if the keyword appears in its
                                 // text, its file name, or its full path. The same line is added
                                 // once even if several of these match.
-                                if ((foldername.Filecontent.IndexOf(filterResult) != -1) ||
-                                   (foldername.Filename.IndexOf(filterResult) != -1) ||
-                                   (foldername.Filepath.IndexOf(filterResult) != -1))
+                                if ((q_content.Filecontent.IndexOf(filterResult) != -1) ||
+                                   (q_content.Filename.IndexOf(filterResult) != -1) ||
+                                   (q_content.Filepath.IndexOf(filterResult) != -1))
                                 {
                                     serial_number++;
 
                                     //赋值
                                     lvi.Text = serial_number.ToString();
-                                    lvi.SubItems.Add(foldername.Filecontent);
-                                    lvi.SubItems.Add(foldername.Filename);
-                                    lvi.SubItems.Add(foldername.Filepath);
-                                    lvi.SubItems.Add(foldername.FileCreationtime);
-                                    lvi.SubItems.Add(foldername.FileLastwritetime);
-                                    lvi.SubItems.Add(foldername.FileLastaccesstime);
+                                    lvi.SubItems.Add(q_content.Filecontent);
+                                    lvi.SubItems.Add(q_content.Filename);
+                                    lvi.SubItems.Add(q_content.Filepath);
+                                    lvi.SubItems.Add(q_content.FileCreationtime);
+                                    lvi.SubItems.Add(q_content.FileLastwritetime);
+                                    lvi.SubItems.Add(q_content.FileLastaccesstime);
 
                                     //添加至列表控件
                                     this.listView3.Items.Add(lvi);
@@ -774,20 +774,20 @@ namespace progressTest
                             {
                                 // Both range ends are inclusive. A file whose time equals the
                                 // start or the end picker value to the second is included.
-                                if (Convert.ToDateTime(foldername.FileCreationtime) >= Convert.ToDateTime(data1) &&
-                                    Convert.ToDateTime(foldername.FileCreationtime) <= Convert.ToDateTime(data2) &&
-                                    (foldername.Filecontent.IndexOf(filterResult) != -1))
+                                if (Convert.ToDateTime(q_content.FileCreationtime) >= Convert.ToDateTime(data1) &&
+                                    Convert.ToDateTime(q_content.FileCreationtime) <= Convert.ToDateTime(data2) &&
+                                    (q_content.Filecontent.IndexOf(filterResult) != -1))
                                 {
                                     serial_number++;
 
                                     //赋值
                                     lvi.Text = serial_number.ToString();
-                                    lvi.SubItems.Add(foldername.Filecontent);
-                                    lvi.SubItems.Add(foldername.Filename);
-                                    lvi.SubItems.Add(foldername.Filepath);
-                                    lvi.SubItems.Add(foldername.FileCreationtime);
-                                    lvi.SubItems.Add(foldername.FileLastwritetime);
-                                    lvi.SubItems.Add(foldername.FileLastaccesstime);
+                                    lvi.SubItems.Add(q_content.Filecontent);
+                                    lvi.SubItems.Add(q_content.Filename);
+                                    lvi.SubItems.Add(q_content.Filepath);
+                                    lvi.SubItems.Add(q_content.FileCreationtime);
+                                    lvi.SubItems.Add(q_content.FileLastwritetime);
+                                    lvi.SubItems.Add(q_content.FileLastaccesstime);
 
                                     //添加至列表控件
                                     this.listView3.Items.Add(lvi);
@@ -795,20 +795,20 @@ namespace progressTest
                             }
                             else if (selecttime == "写入时间" && selectitem == "详细内容" && !cb_retrieval.Checked)    //写入时间
                             {
-                                if (Convert.ToDateTime(foldername.FileLastwritetime) >= Convert.ToDateTime(data1) &&
-                                    Convert.ToDateTime(foldername.FileLastwritetime) <= Convert.ToDateTime(data2) &&
-                                    (foldername.Filecontent.IndexOf(filterResult) != -1))
+                                if (Convert.ToDateTime(q_content.FileLastwritetime) >= Convert.ToDateTime(data1) &&
+                                    Convert.ToDateTime(q_content.FileLastwritetime) <= Convert.ToDateTime(data2) &&
+                                    (q_content.Filecontent.IndexOf(filterResult) != -1))
                                 {
                                     serial_number++;
 
                                     //赋值
                                     lvi.Text = serial_number.ToString();
-                                    lvi.SubItems.Add(foldername.Filecontent);
-                                    lvi.SubItems.Add(foldername.Filename);
-                                    lvi.SubItems.Add(foldername.Filepath);
-                                    lvi.SubItems.Add(foldername.FileCreationtime);
-                                    lvi.SubItems.Add(foldername.FileLastwritetime);
-                                    lvi.SubItems.Add(foldername.FileLastaccesstime);
+                                    lvi.SubItems.Add(q_content.Filecontent);
+                                    lvi.SubItems.Add(q_content.Filename);
+                                    lvi.SubItems.Add(q_content.Filepath);
+                                    lvi.SubItems.Add(q_content.FileCreationtime);
+                                    lvi.SubItems.Add(q_content.FileLastwritetime);
+                                    lvi.SubItems.Add(q_content.FileLastaccesstime);
 
                                     //添加至列表控件
                                     this.listView3.Items.Add(lvi);
@@ -816,20 +816,20 @@ namespace progressTest
                             }
                             else if (selecttime == "访问时间" && selectitem == "详细内容" && !cb_retrieval.Checked)    //访问时间
                             {
-                                if (Convert.ToDateTime(foldername.FileLastaccesstime) >= Convert.ToDateTime(data1) &&
-                                    Convert.ToDateTime(foldername.FileLastaccesstime) <= Convert.ToDateTime(data2) &&
-                                    (foldername.Filecontent.IndexOf(filterResult) != -1))
+                                if (Convert.ToDateTime(q_content.FileLastaccesstime) >= Convert.ToDateTime(data1) &&
+                                    Convert.ToDateTime(q_content.FileLastaccesstime) <= Convert.ToDateTime(data2) &&
+                                    (q_content.Filecontent.IndexOf(filterResult) != -1))
                                 {
                                     serial_number++;
 
                                     //赋值
                                     lvi.Text = serial_number.ToString();
-                                    lvi.SubItems.Add(foldername.Filecontent);
-                                    lvi.SubItems.Add(foldername.Filename);
-                                    lvi.SubItems.Add(foldername.Filepath);
-                                    lvi.SubItems.Add(foldername.FileCreationtime);
-                                    lvi.SubItems.Add(foldername.FileLastwritetime);
-                                    lvi.SubItems.Add(foldername.FileLastaccesstime);
+                                    lvi.SubItems.Add(q_content.Filecontent);
+                                    lvi.SubItems.Add(q_content.Filename);
+                                    lvi.SubItems.Add(q_content.Filepath);
+                                    lvi.SubItems.Add(q_content.FileCreationtime);
+                                    lvi.SubItems.Add(q_content.FileLastwritetime);
+                                    lvi.SubItems.Add(q_content.FileLastaccesstime);
 
                                     //添加至列表控件
                                     this.listView3.Items.Add(lvi);
@@ -837,20 +837,20 @@ namespace progressTest
                             }
                             else if (selecttime == "创建时间" && selectitem == "文件名称" && !cb_retrieval.Checked)    //创建时间
                             {
-                                if (Convert.ToDateTime(foldername.FileCreationtime) >= Convert.ToDateTime(data1) &&
-                                    Convert.ToDateTime(foldername.FileCreationtime) <= Convert.ToDateTime(data2) &&
-                                    (foldername.Filename.IndexOf(filterResult) != -1))
+                                if (Convert.ToDateTime(q_content.FileCreationtime) >= Convert.ToDateTime(data1) &&
+                                    Convert.ToDateTime(q_content.FileCreationtime) <= Convert.ToDateTime(data2) &&
+                                    (q_content.Filename.IndexOf(filterResult) != -1))
                                 {
                                     serial_number++;
 
                                     //赋值
                                     lvi.Text = serial_number.ToString();
-                                    lvi.SubItems.Add(foldername.Filecontent);
-                                    lvi.SubItems.Add(foldername.Filename);
-                                    lvi.SubItems.Add(foldername.Filepath);
-                                    lvi.SubItems.Add(foldername.FileCreationtime);
-                                    lvi.SubItems.Add(foldername.FileLastwritetime);
-                                    lvi.SubItems.Add(foldername.FileLastaccesstime);
+                                    lvi.SubItems.Add(q_content.Filecontent);
+                                    lvi.SubItems.Add(q_content.Filename);
+                                    lvi.SubItems.Add(q_content.Filepath);
+                                    lvi.SubItems.Add(q_content.FileCreationtime);
+                                    lvi.SubItems.Add(q_content.FileLastwritetime);
+                                    lvi.SubItems.Add(q_content.FileLastaccesstime);
 
                                     //添加至列表控件
                                     this.listView3.Items.Add(lvi);
@@ -858,20 +858,20 @@ namespace progressTest
                             }
                             else if (selecttime == "写入时间" && selectitem == "文件名称" && !cb_retrieval.Checked)    //写入时间
                             {
-                                if (Convert.ToDateTime(foldername.FileLastwritetime) >= Convert.ToDateTime(data1) &&
-                                    Convert.ToDateTime(foldername.FileLastwritetime) <= Convert.ToDateTime(data2) &&
-                                    (foldername.Filename.IndexOf(filterResult) != -1))
+                                if (Convert.ToDateTime(q_content.FileLastwritetime) >= Convert.ToDateTime(data1) &&
+                                    Convert.ToDateTime(q_content.FileLastwritetime) <= Convert.ToDateTime(data2) &&
+                                    (q_content.Filename.IndexOf(filterResult) != -1))
                                 {
                                     serial_number++;
 
                                     //赋值
                                     lvi.Text = serial_number.ToString();
-                                    lvi.SubItems.Add(foldername.Filecontent);
-                                    lvi.SubItems.Add(foldername.Filename);
-                                    lvi.SubItems.Add(foldername.Filepath);
-                                    lvi.SubItems.Add(foldername.FileCreationtime);
-                                    lvi.SubItems.Add(foldername.FileLastwritetime);
-                                    lvi.SubItems.Add(foldername.FileLastaccesstime);
+                                    lvi.SubItems.Add(q_content.Filecontent);
+                                    lvi.SubItems.Add(q_content.Filename);
+                                    lvi.SubItems.Add(q_content.Filepath);
+                                    lvi.SubItems.Add(q_content.FileCreationtime);
+                                    lvi.SubItems.Add(q_content.FileLastwritetime);
+                                    lvi.SubItems.Add(q_content.FileLastaccesstime);
 
                                     //添加至列表控件
                                     this.listView3.Items.Add(lvi);
@@ -879,20 +879,20 @@ namespace progressTest
                             }
                             else if (selecttime == "访问时间" && selectitem == "文件名称" && !cb_retrieval.Checked)    //访问时间
                             {
-                                if (Convert.ToDateTime(foldername.FileLastaccesstime) >= Convert.ToDateTime(data1) &&
-                                    Convert.ToDateTime(foldername.FileLastaccesstime) <= Convert.ToDateTime(data2) &&
-                                    (foldername.Filename.IndexOf(filterResult) != -1))
+                                if (Convert.ToDateTime(q_content.FileLastaccesstime) >= Convert.ToDateTime(data1) &&
+                                    Convert.ToDateTime(q_content.FileLastaccesstime) <= Convert.ToDateTime(data2) &&
+                                    (q_content.Filename.IndexOf(filterResult) != -1))
                                 {
                                     serial_number++;
 
                                     //赋值
                                     lvi.Text = serial_number.ToString();
-                                    lvi.SubItems.Add(foldername.Filecontent);
-                                    lvi.SubItems.Add(foldername.Filename);
-                                    lvi.SubItems.Add(foldername.Filepath);
-                                    lvi.SubItems.Add(foldername.FileCreationtime);
-                                    lvi.SubItems.Add(foldername.FileLastwritetime);
-                                    lvi.SubItems.Add(foldername.FileLastaccesstime);
+                                    lvi.SubItems.Add(q_content.Filecontent);
+                                    lvi.SubItems.Add(q_content.Filename);
+                                    lvi.SubItems.Add(q_content.Filepath);
+                                    lvi.SubItems.Add(q_content.FileCreationtime);
+                                    lvi.SubItems.Add(q_content.FileLastwritetime);
+                                    lvi.SubItems.Add(q_content.FileLastaccesstime);
 
                                     //添加至列表控件
                                     this.listView3.Items.Add(lvi);
@@ -901,20 +901,20 @@ namespace progressTest
                             }
                             else if (selecttime == "创建时间" && selectitem == "文件路径" && !cb_retrieval.Checked)    //创建时间
                             {
-                                if (Convert.ToDateTime(foldername.FileCreationtime) >= Convert.ToDateTime(data1) &&
-                                    Convert.ToDateTime(foldername.FileCreationtime) <= Convert.ToDateTime(data2) &&
-                                    (foldername.Filepath.IndexOf(filterResult) != -1))
+                                if (Convert.ToDateTime(q_content.FileCreationtime) >= Convert.ToDateTime(data1) &&
+                                    Convert.ToDateTime(q_content.FileCreationtime) <= Convert.ToDateTime(data2) &&
+                                    (q_content.Filepath.IndexOf(filterResult) != -1))
                                 {
                                     serial_number++;
 
                                     //赋值
                                     lvi.Text = serial_number.ToString();
-                                    lvi.SubItems.Add(foldername.Filecontent);
-                                    lvi.SubItems.Add(foldername.Filename);
-                                    lvi.SubItems.Add(foldername.Filepath);
-                                    lvi.SubItems.Add(foldername.FileCreationtime);
-                                    lvi.SubItems.Add(foldername.FileLastwritetime);
-                                    lvi.SubItems.Add(foldername.FileLastaccesstime);
+                                    lvi.SubItems.Add(q_content.Filecontent);
+                                    lvi.SubItems.Add(q_content.Filename);
+                                    lvi.SubItems.Add(q_content.Filepath);
+                                    lvi.SubItems.Add(q_content.FileCreationtime);
+                                    lvi.SubItems.Add(q_content.FileLastwritetime);
+                                    lvi.SubItems.Add(q_content.FileLastaccesstime);
 
                                     //添加至列表控件
                                     this.listView3.Items.Add(lvi);
@@ -923,20 +923,20 @@ namespace progressTest
                             }
                             else if (selecttime == "写入时间" && selectitem == "文件路径" && !cb_retrieval.Checked)    //写入时间
                             {
-                                if (Convert.ToDateTime(foldername.FileLastwritetime) >= Convert.ToDateTime(data1) &&
-                                    Convert.ToDateTime(foldername.FileLastwritetime) <= Convert.ToDateTime(data2) &&
-                                    (foldername.Filepath.IndexOf(filterResult) != -1))
+                                if (Convert.ToDateTime(q_content.FileLastwritetime) >= Convert.ToDateTime(data1) &&
+                                    Convert.ToDateTime(q_content.FileLastwritetime) <= Convert.ToDateTime(data2) &&
+                                    (q_content.Filepath.IndexOf(filterResult) != -1))
                                 {
                                     serial_number++;
 
                                     //赋值
                                     lvi.Text = serial_number.ToString();
-                                    lvi.SubItems.Add(foldername.Filecontent);
-                                    lvi.SubItems.Add(foldername.Filename);
-                                    lvi.SubItems.Add(foldername.Filepath);
-                                    lvi.SubItems.Add(foldername.FileCreationtime);
-                                    lvi.SubItems.Add(foldername.FileLastwritetime);
-                                    lvi.SubItems.Add(foldername.FileLastaccesstime);
+                                    lvi.SubItems.Add(q_content.Filecontent);
+                                    lvi.SubItems.Add(q_content.Filename);
+                                    lvi.SubItems.Add(q_content.Filepath);
+                                    lvi.SubItems.Add(q_content.FileCreationtime);
+                                    lvi.SubItems.Add(q_content.FileLastwritetime);
+                                    lvi.SubItems.Add(q_content.FileLastaccesstime);
 
                                     //添加至列表控件
                                     this.listView3.Items.Add(lvi);
@@ -944,20 +944,20 @@ namespace progressTest
                             }
                             else if (selecttime == "访问时间" && selectitem == "文件路径" && !cb_retrieval.Checked)    //访问时间
                             {
-                                if (Convert.ToDateTime(foldername.FileLastaccesstime) >= Convert.ToDateTime(data1) &&
-                                    Convert.ToDateTime(foldername.FileLastaccesstime) <= Convert.ToDateTime(data2) &&
-                                    (foldername.Filepath.IndexOf(filterResult) != -1))
+                                if (Convert.ToDateTime(q_content.FileLastaccesstime) >= Convert.ToDateTime(data1) &&
+                                    Convert.ToDateTime(q_content.FileLastaccesstime) <= Convert.ToDateTime(data2) &&
+                                    (q_content.Filepath.IndexOf(filterResult) != -1))
                                 {
                                     serial_number++;
 
                                     //赋值
                                     lvi.Text = serial_number.ToString();
-                                    lvi.SubItems.Add(foldername.Filecontent);
-                                    lvi.SubItems.Add(foldername.Filename);
-                                    lvi.SubItems.Add(foldername.Filepath);
-                                    lvi.SubItems.Add(foldername.FileCreationtime);
-                                    lvi.SubItems.Add(foldername.FileLastwritetime);
-                                    lvi.SubItems.Add(foldername.FileLastaccesstime);
+                                    lvi.SubItems.Add(q_content.Filecontent);
+                                    lvi.SubItems.Add(q_content.Filename);
+                                    lvi.SubItems.Add(q_content.Filepath);
+                                    lvi.SubItems.Add(q_content.FileCreationtime);
+                                    lvi.SubItems.Add(q_content.FileLastwritetime);
+                                    lvi.SubItems.Add(q_content.FileLastaccesstime);
 
                                     //添加至列表控件
                                     this.listView3.Items.Add(lvi);
@@ -966,22 +966,22 @@ namespace progressTest
                             }
                             else if (selecttime == "创建时间" && selectitem == "全部内容" && !cb_retrieval.Checked)    //创建时间
                             {
-                                if (Convert.ToDateTime(foldername.FileCreationtime) >= Convert.ToDateTime(data1) &&
-                                    Convert.ToDateTime(foldername.FileCreationtime) <= Convert.ToDateTime(data2) &&
-                                    ((foldername.Filecontent.IndexOf(filterResult) != -1) ||
-                                    (foldername.Filename.IndexOf(filterResult) != -1) ||
-                                    (foldername.Filepath.IndexOf(filterResult) != -1)))
+                                if (Convert.ToDateTime(q_content.FileCreationtime) >= Convert.ToDateTime(data1) &&
+                                    Convert.ToDateTime(q_content.FileCreationtime) <= Convert.ToDateTime(data2) &&
+                                    ((q_content.Filecontent.IndexOf(filterResult) != -1) ||
+                                    (q_content.Filename.IndexOf(filterResult) != -1) ||
+                                    (q_content.Filepath.IndexOf(filterResult) != -1)))
                                 {
                                     serial_number++;
 
                                     //赋值
                                     lvi.Text = serial_number.ToString();
-                                    lvi.SubItems.Add(foldername.Filecontent);
-                                    lvi.SubItems.Add(foldername.Filename);
-                                    lvi.SubItems.Add(foldername.Filepath);
-                                    lvi.SubItems.Add(foldername.FileCreationtime);
-                                    lvi.SubItems.Add(foldername.FileLastwritetime);
-                                    lvi.SubItems.Add(foldername.FileLastaccesstime);
+                                    lvi.SubItems.Add(q_content.Filecontent);
+                                    lvi.SubItems.Add(q_content.Filename);
+                                    lvi.SubItems.Add(q_content.Filepath);
+                                    lvi.SubItems.Add(q_content.FileCreationtime);
+                                    lvi.SubItems.Add(q_content.FileLastwritetime);
+                                    lvi.SubItems.Add(q_content.FileLastaccesstime);
 
                                     //添加至列表控件
                                     this.listView3.Items.Add(lvi);
@@ -989,22 +989,22 @@ namespace progressTest
                             }
                             else if (selecttime == "写入时间" && selectitem == "全部内容" && !cb_retrieval.Checked)    //写入时间
                             {
-                                if (Convert.ToDateTime(foldername.FileLastwritetime) >= Convert.ToDateTime(data1) &&
-                                    Convert.ToDateTime(foldername.FileLastwritetime) <= Convert.ToDateTime(data2) &&
-                                    ((foldername.Filecontent.IndexOf(filterResult) != -1) ||
-                                    (foldername.Filename.IndexOf(filterResult) != -1) ||
-                                    (foldername.Filepath.IndexOf(filterResult) != -1)))
+                                if (Convert.ToDateTime(q_content.FileLastwritetime) >= Convert.ToDateTime(data1) &&
+                                    Convert.ToDateTime(q_content.FileLastwritetime) <= Convert.ToDateTime(data2) &&
+                                    ((q_content.Filecontent.IndexOf(filterResult) != -1) ||
+                                    (q_content.Filename.IndexOf(filterResult) != -1) ||
+                                    (q_content.Filepath.IndexOf(filterResult) != -1)))
                                 {
                                     serial_number++;
 
                                     //赋值
                                     lvi.Text = serial_number.ToString();
-                                    lvi.SubItems.Add(foldername.Filecontent);
-                                    lvi.SubItems.Add(foldername.Filename);
-                                    lvi.SubItems.Add(foldername.Filepath);
-                                    lvi.SubItems.Add(foldername.FileCreationtime);
-                                    lvi.SubItems.Add(foldername.FileLastwritetime);
-                                    lvi.SubItems.Add(foldername.FileLastaccesstime);
+                                    lvi.SubItems.Add(q_content.Filecontent);
+                                    lvi.SubItems.Add(q_content.Filename);
+                                    lvi.SubItems.Add(q_content.Filepath);
+                                    lvi.SubItems.Add(q_content.FileCreationtime);
+                                    lvi.SubItems.Add(q_content.FileLastwritetime);
+                                    lvi.SubItems.Add(q_content.FileLastaccesstime);
 
                                     //添加至列表控件
                                     this.listView3.Items.Add(lvi);
@@ -1012,22 +1012,22 @@ namespace progressTest
                             }
                             else if (selecttime == "访问时间" && selectitem == "全部内容" && !cb_retrieval.Checked)    //访问时间
                             {
-                                if (Convert.ToDateTime(foldername.FileLastaccesstime) >= Convert.ToDateTime(data1) &&
-                                    Convert.ToDateTime(foldername.FileLastaccesstime) <= Convert.ToDateTime(data2) &&
-                                    ((foldername.Filecontent.IndexOf(filterResult) != -1) ||
-                                    (foldername.Filename.IndexOf(filterResult) != -1) ||
-                                    (foldername.Filepath.IndexOf(filterResult) != -1)))
+                                if (Convert.ToDateTime(q_content.FileLastaccesstime) >= Convert.ToDateTime(data1) &&
+                                    Convert.ToDateTime(q_content.FileLastaccesstime) <= Convert.ToDateTime(data2) &&
+                                    ((q_content.Filecontent.IndexOf(filterResult) != -1) ||
+                                    (q_content.Filename.IndexOf(filterResult) != -1) ||
+                                    (q_content.Filepath.IndexOf(filterResult) != -1)))
                                 {
                                     serial_number++;
 
                                     //赋值
                                     lvi.Text = serial_number.ToString();
-                                    lvi.SubItems.Add(foldername.Filecontent);
-                                    lvi.SubItems.Add(foldername.Filename);
-                                    lvi.SubItems.Add(foldername.Filepath);
-                                    lvi.SubItems.Add(foldername.FileCreationtime);
-                                    lvi.SubItems.Add(foldername.FileLastwritetime);
-                                    lvi.SubItems.Add(foldername.FileLastaccesstime);
+                                    lvi.SubItems.Add(q_content.Filecontent);
+                                    lvi.SubItems.Add(q_content.Filename);
+                                    lvi.SubItems.Add(q_content.Filepath);
+                                    lvi.SubItems.Add(q_content.FileCreationtime);
+                                    lvi.SubItems.Add(q_content.FileLastwritetime);
+                                    lvi.SubItems.Add(q_content.FileLastaccesstime);
 
                                     //添加至列表控件
                                     this.listView3.Items.Add(lvi);
@@ -1037,19 +1037,19 @@ namespace progressTest
                             //3.仅时间范围
                             else if (selecttime == "创建时间" && cb_retrieval.Checked) //创建时间
                             {
-                                if (Convert.ToDateTime(foldername.FileCreationtime) >= Convert.ToDateTime(data1) &&
-                                    Convert.ToDateTime(foldername.FileCreationtime) <= Convert.ToDateTime(data2))
+                                if (Convert.ToDateTime(q_content.FileCreationtime) >= Convert.ToDateTime(data1) &&
+                                    Convert.ToDateTime(q_content.FileCreationtime) <= Convert.ToDateTime(data2))
                                 {
                                     serial_number++;
 
                                     //赋值
                                     lvi.Text = serial_number.ToString();
-                                    lvi.SubItems.Add(foldername.Filecontent);
-                                    lvi.SubItems.Add(foldername.Filename);
-                                    lvi.SubItems.Add(foldername.Filepath);
-                                    lvi.SubItems.Add(foldername.FileCreationtime);
-                                    lvi.SubItems.Add(foldername.FileLastwritetime);
-                                    lvi.SubItems.Add(foldername.FileLastaccesstime);
+                                    lvi.SubItems.Add(q_content.Filecontent);
+                                    lvi.SubItems.Add(q_content.Filename);
+                                    lvi.SubItems.Add(q_content.Filepath);
+                                    lvi.SubItems.Add(q_content.FileCreationtime);
+                                    lvi.SubItems.Add(q_content.FileLastwritetime);
+                                    lvi.SubItems.Add(q_content.FileLastaccesstime);
 
                                     //添加至列表控件
                                     this.listView3.Items.Add(lvi);
@@ -1057,19 +1057,19 @@ namespace progressTest
                             }
                             else if (selecttime == "写入时间" && cb_retrieval.Checked)    //写入时间
                             {
-                                if (Convert.ToDateTime(foldername.FileLastwritetime) >= Convert.ToDateTime(data1) &&
-                                    Convert.ToDateTime(foldername.FileLastwritetime) <= Convert.ToDateTime(data2))
+                                if (Convert.ToDateTime(q_content.FileLastwritetime) >= Convert.ToDateTime(data1) &&
+                                    Convert.ToDateTime(q_content.FileLastwritetime) <= Convert.ToDateTime(data2))
                                 {
                                     serial_number++;
 
                                     //赋值
                                     lvi.Text = serial_number.ToString();
-                                    lvi.SubItems.Add(foldername.Filecontent);
-                                    lvi.SubItems.Add(foldername.Filename);
-                                    lvi.SubItems.Add(foldername.Filepath);
-                                    lvi.SubItems.Add(foldername.FileCreationtime);
-                                    lvi.SubItems.Add(foldername.FileLastwritetime);
-                                    lvi.SubItems.Add(foldername.FileLastaccesstime);
+                                    lvi.SubItems.Add(q_content.Filecontent);
+                                    lvi.SubItems.Add(q_content.Filename);
+                                    lvi.SubItems.Add(q_content.Filepath);
+                                    lvi.SubItems.Add(q_content.FileCreationtime);
+                                    lvi.SubItems.Add(q_content.FileLastwritetime);
+                                    lvi.SubItems.Add(q_content.FileLastaccesstime);
 
                                     //添加至列表控件
                                     this.listView3.Items.Add(lvi);
@@ -1077,19 +1077,19 @@ namespace progressTest
                             }
                             else    //访问时间
                             {
-                                if (Convert.ToDateTime(foldername.FileLastaccesstime) >= Convert.ToDateTime(data1) &&
-                                    Convert.ToDateTime(foldername.FileLastaccesstime) <= Convert.ToDateTime(data2))
+                                if (Convert.ToDateTime(q_content.FileLastaccesstime) >= Convert.ToDateTime(data1) &&
+                                    Convert.ToDateTime(q_content.FileLastaccesstime) <= Convert.ToDateTime(data2))
                                 {
                                     serial_number++;
 
                                     //赋值
                                     lvi.Text = serial_number.ToString();
-                                    lvi.SubItems.Add(foldername.Filecontent);
-                                    lvi.SubItems.Add(foldername.Filename);
-                                    lvi.SubItems.Add(foldername.Filepath);
-                                    lvi.SubItems.Add(foldername.FileCreationtime);
-                                    lvi.SubItems.Add(foldername.FileLastwritetime);
-                                    lvi.SubItems.Add(foldername.FileLastaccesstime);
+                                    lvi.SubItems.Add(q_content.Filecontent);
+                                    lvi.SubItems.Add(q_content.Filename);
+                                    lvi.SubItems.Add(q_content.Filepath);
+                                    lvi.SubItems.Add(q_content.FileCreationtime);
+                                    lvi.SubItems.Add(q_content.FileLastwritetime);
+                                    lvi.SubItems.Add(q_content.FileLastaccesstime);
 
                                     //添加至列表控件
                                     this.listView3.Items.Add(lvi);
