@@ -158,8 +158,8 @@ namespace progressTest
                         // The counter was reset at the start of this method. Rows in listView2 are
                         // numbered from 1.
                         serial_number++;
-                        string folderName = FindResult[i];
-                        string filename = Path.GetFileName(folderName); //带后缀  
+                        string filepath = FindResult[i];
+                        string filename = Path.GetFileName(filepath); //带后缀  
  
                         //赋值
                         ListViewItem lvi = new ListViewItem();
@@ -167,7 +167,7 @@ namespace progressTest
 
                         lvi.Text = serial_number.ToString();
                         lvi.SubItems.Add(filename);
-                        lvi.SubItems.Add(folderName);
+                        lvi.SubItems.Add(filepath);
 
                         //添加至列表控件
                         this.listView2.Items.Add(lvi);
@@ -398,12 +398,12 @@ namespace progressTest
 
                         // Sub-items 1 and 2 are the file name and full path columns that button1
                         // adds, in that order. Reordering those columns breaks this read.
-                        string filename = listView2.Items[i].SubItems[1].Text.ToString();
-                        string folderName = listView2.Items[i].SubItems[2].Text.ToString();
+                        string filename = listView2.Items[i].SubItems[1].Text;
+                        string filepath = listView2.Items[i].SubItems[2].Text;
 
                         // FileInfo does not fail for a missing file. The time properties then
                         // return a fixed placeholder time rather than throwing.
-                        FileInfo fileinfo = new FileInfo(folderName);
+                        FileInfo fileinfo = new FileInfo(filepath);
                         // The times are stored as strings in the current culture's default format.
                         // The search later parses them back with Convert.ToDateTime, so changing
                         // the format here breaks the date filters.
@@ -412,7 +412,7 @@ namespace progressTest
                         string filetime_3 = fileinfo.LastAccessTime.ToString();
 
                         //显示内容
-                        richTextBox1.Text = gc.ReadTxtFile(folderName);
+                        richTextBox1.Text = gc.ReadTxtFile(filepath);
 
                         // Every line becomes a row, including blank ones. RichTextBox.Lines splits
                         // on line breaks, so a file ending in a newline adds a final empty row.
@@ -430,7 +430,7 @@ namespace progressTest
                             lvi.Text = serial_number.ToString();
                             lvi.SubItems.Add(spl_contents);
                             lvi.SubItems.Add(filename);
-                            lvi.SubItems.Add(folderName);
+                            lvi.SubItems.Add(filepath);
                             lvi.SubItems.Add(filetime_1);
                             lvi.SubItems.Add(filetime_2);
                             lvi.SubItems.Add(filetime_3);
@@ -439,7 +439,7 @@ namespace progressTest
                             this.listView1.Items.Add(lvi);
 
                             //填充数据到队列member
-                            query_contents q_content = new query_contents(spl_contents, filename, folderName, filetime_1, filetime_2, filetime_3);
+                            query_contents q_content = new query_contents(spl_contents, filename, filepath, filetime_1, filetime_2, filetime_3);
                             // q_contents is kept in step with the rows of listView1. The search
                             // reads this list, not the list view, so anything added to one must be
                             // added to the other.
