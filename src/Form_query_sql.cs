@@ -416,10 +416,8 @@ namespace progressTest
 
                         // Every line becomes a row, including blank ones. RichTextBox.Lines splits
                         // on line breaks, so a file ending in a newline adds a final empty row.
-                        foreach (string s in richTextBox1.Lines)
+                        foreach (string filecontent in richTextBox1.Lines)
                         {
-                            string spl_contents = s;
-
                             // Numbering continues across files, so the first line of the second
                             // file follows on from the last line of the first.
                             serial_number++;
@@ -428,7 +426,7 @@ namespace progressTest
                             lvi.SubItems.Clear();
 
                             lvi.Text = serial_number.ToString();
-                            lvi.SubItems.Add(spl_contents);
+                            lvi.SubItems.Add(filecontent);
                             lvi.SubItems.Add(filename);
                             lvi.SubItems.Add(filepath);
                             lvi.SubItems.Add(filetime_1);
@@ -439,7 +437,7 @@ namespace progressTest
                             this.listView1.Items.Add(lvi);
 
                             //填充数据到队列member
-                            query_contents q_content = new query_contents(spl_contents, filename, filepath, filetime_1, filetime_2, filetime_3);
+                            query_contents q_content = new query_contents(filecontent, filename, filepath, filetime_1, filetime_2, filetime_3);
                             // q_contents is kept in step with the rows of listView1. The search
                             // reads this list, not the list view, so anything added to one must be
                             // added to the other.
