@@ -76,16 +76,13 @@ namespace progressTest
         public string ReadTxtFile(string fileName)
         {
             string sRead = "";
-            string createLogPath = fileName;
 
             byte[] buffer = null;
 
             byte[] bData = new byte[1024];
-            System.Diagnostics.Stopwatch watch = new System.Diagnostics.Stopwatch();
-            watch.Start();
             using (MemoryStream ms = new MemoryStream())
             {
-                using (FileStream fs = new FileStream(createLogPath, FileMode.Open, FileAccess.Read))
+                using (FileStream fs = new FileStream(fileName, FileMode.Open, FileAccess.Read))
                 {
                     int size = 0;
                     while ((size = fs.Read(bData, 0, bData.Length)) > 0)
@@ -95,7 +92,6 @@ namespace progressTest
                     buffer = ms.ToArray();
                 }
             }
-            watch.Stop();
             
             if (null != buffer)
             {
