@@ -1375,11 +1375,11 @@ namespace progressTest
                     //循环取表格值
                     for (int i = 0; i < listView1.Items.Count; i++)
                     {
-                        string equipmentType = listView1.Items[i].SubItems[1].Text.ToString();//列
+                        string filecontent = listView1.Items[i].SubItems[1].Text;//列
 
                         // One line is written per row, taken from the content column only. File
                         // names and times are not exported.
-                        stb.AppendLine(equipmentType);//赋值
+                        stb.AppendLine(filecontent);//赋值
                     }
 
                     //写入文件
@@ -1418,9 +1418,9 @@ namespace progressTest
                     //循环取表格值
                     for (int i = 0; i < listView3.Items.Count; i++)
                     {
-                        string equipmentType = listView3.Items[i].SubItems[1].Text.ToString();//列
+                        string filecontent = listView3.Items[i].SubItems[1].Text;//列
 
-                        stb.AppendLine(equipmentType);//赋值
+                        stb.AppendLine(filecontent);//赋值
                     }
 
                     //写入文件
