@@ -229,10 +229,10 @@ namespace progressTest
             //标题
             this.Text = read_writing_ini.ProfileReadValue("parameters", "programname", general_class.Str_global_path);
 
-            string cb_subfolder_state = read_writing_ini.ProfileReadValue("parameters", "merge", general_class.Str_global_path);
+            string cb_merge_state = read_writing_ini.ProfileReadValue("parameters", "merge", general_class.Str_global_path);
             // In merge mode the execute button is disabled, because choosing a folder already
             // loads every line.
-            if (cb_subfolder_state == "1")
+            if (cb_merge_state == "1")
             {
                 cb_merge.Checked = true;
                 button3.Enabled = false;
