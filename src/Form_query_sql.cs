@@ -559,11 +559,11 @@ namespace progressTest
             for (int i = 0; i < listView1.Items.Count; i++)
             {
                 //匹配文件名->双色加亮
-                string filecontent = listView1.Items[i].SubItems[2].Text.ToString();
+                string rowfilename = listView1.Items[i].SubItems[2].Text;
 
                 // Only the first row whose file name matches is selected. Files with the same name
                 // in different folders all jump to the first one listed.
-                if (filename == filecontent)
+                if (filename == rowfilename)
                 {
                     listView1.Items[i].Selected = true;    //设置高亮
                     listView1.EnsureVisible(i);                         //指定项滚动到可见区域                  
@@ -1224,7 +1224,7 @@ namespace progressTest
 
             //待查询的内容
             int seriali = listView3.Items[listView3.SelectedIndices[0]].Index;
-            string filename = listView3.Items[seriali].SubItems[1].Text.ToString();
+            string selectcontent = listView3.Items[seriali].SubItems[1].Text;
 
             //恢复底色
             listView1.BackColor = Color.FromArgb(252, 254, 215);
@@ -1235,7 +1235,7 @@ namespace progressTest
             {
                 string filecontent = listView1.Items[i].SubItems[1].Text.ToString();                
 
-                if (filename == filecontent)
+                if (selectcontent == filecontent)
                 {
                     listView1.Items[i].Selected = true;    //设置高亮
                     listView1.EnsureVisible(i);                         //指定项滚动到可见区域
